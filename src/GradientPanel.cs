@@ -8,6 +8,10 @@ namespace GradientPanel
 {
 	public partial class GradientPanel : System.Windows.Forms.Panel
 	{
+		private Color clStartColor;
+		private Color clEndColor;
+		private int intGradientStyle;
+
 		/// <summary>
 		/// The container disposes the panel when the container itself is disposed.
 		/// </summary>
