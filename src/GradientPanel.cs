@@ -110,8 +110,12 @@ namespace GradientPanel
             LinearGradientBrush brush;
 			System.Drawing.Graphics graphics;
 
-            // Width and Height must both be above zero here, because LinearGradientBrush throws on
-            // a rectangle with no width or height.
+            // LinearGradientBrush throws on a rectangle with no width or height, so a panel
+            // without both has nothing drawn.
+            if (this.Width <= 0 || this.Height <= 0)
+            {
+                return;
+            }
             RectangleF rectGradient = new RectangleF(0, 0, this.Width, this.Height);
             brush = new LinearGradientBrush(rectGradient, color1, color2, mode);
 
