@@ -36,7 +36,7 @@ namespace GradientPanel
 		{
 			if (disposing)
 			{
-				if ((components != null))
+				if (components != null)
 				{
 					components.Dispose();
 				}
